@@ -596,8 +596,8 @@ namespace RoboReaderLF2
                     #endregion
 
                     #region "prüfe schreibrechte"
-                    // Probe write; a denied write ends the click without a message, and other IO
-                    // errors are not caught here.
+                    // Probe write; a denied write shows the message below, and other IO errors are
+                    // not caught here.
                     try
                     {
                         System.IO.File.WriteAllText(tb_target.Text + @"\" + "write.test", "This file can be deleted");
@@ -608,7 +608,6 @@ namespace RoboReaderLF2
                     {
                         SchreibenOk = false;
                         //"no write permision";
-                        return;
                     }
                     #endregion
                     #endregion
@@ -849,7 +848,7 @@ namespace RoboReaderLF2
 
                             #region "Primera.IO copyprocess"
 
-                            if (JobSetting.WorkProzessor == (int)JobProzessoren.Primera)
+                            if (JobSetting.WorkProzessor == (int)JobProzessoren.RoboReaderStandard)
                             {
                                 //Kopieren Primera.IO                      
                            
@@ -1724,7 +1723,7 @@ namespace RoboReaderLF2
             Properties.Settings.Default.Save();
 
 
-            if (Properties.Settings.Default.WorkProzessor != (int)JobProzessoren.Primera)
+            if (Properties.Settings.Default.WorkProzessor != (int)JobProzessoren.RoboReaderStandard)
             {
                 btn_cancel1.Visible = false;
             }
@@ -1861,7 +1860,8 @@ namespace RoboReaderLF2
 
 
         /// <summary>
-        /// Same scaling with other unit names, e.g. 1,500,000 gives 1.50 MByte after two steps.
+        /// Same scaling and unit names, but no unit below one step, e.g. 1,500,000 gives 1.50 MByte
+        /// after two steps.
         /// </summary>
         public static string DirSize2Text(long dir_gsize)
         {
@@ -1877,7 +1877,7 @@ namespace RoboReaderLF2
                 tfvar = tfvar / 1000;
                 i = i + 1;
             }
-            if (i == 1) endstring = " Byte";
+            if (i == 1) endstring = " KByte";
             if (i == 2) endstring = " MByte";
             if (i == 3) endstring = " GByte";
             if (i == 4) endstring = " TByte";
