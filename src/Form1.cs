@@ -700,17 +700,20 @@ namespace RoboReaderLF2
             {
                 //Kopieren cancel!!!
                 JobSetting.CopiesDone = JobSetting.Copies;
+                JobSetting.CopiesInProgress = JobSetting.Copies;
                 // Cancel path, on the UI thread. CopiesDone is set to Copies so the end checks
-                // treat the job as finished.
+                // treat the job as finished, and CopiesInProgress too, so JobRunner loads no further
+                // disc.
                 try
                 {
                     KopierRunner1.CancelCopy(JobSetting.UseDrive0 ? JobSetting.Drive0ID : JobSetting.Drive1ID);
                 }
                 catch (Exception) { }
-                // Sleeps the UI thread until the job thread and the copier handlers have cleared
-                // both busy flags.
+                // Waits until the job thread and the copier handlers have cleared both busy flags;
+                // DoEvents runs their Invoke calls meanwhile.
                 while (LaufwerkArbeitet || RoboterArbeitet)
                 {
+                    System.Windows.Forms.Application.DoEvents();
                     System.Threading.Thread.Sleep(324);
                 }
 
@@ -802,7 +805,7 @@ namespace RoboReaderLF2
                     MyOneFunctionPass.Drive = MyDriveID;
                     MyOneFunctionPass.LogFile = Dateiname + "-1.txt";
                     LaufwerkArbeitet = true;
-                    pictureBoxLF1.BackColor = Color.LightBlue;
+                    this.Invoke(new MethodInvoker(delegate { pictureBoxLF1.BackColor = Color.LightBlue; }));
 
                     char driveChar = (char)MyOneFunctionPass.Drive;
                     String driveString = driveChar + @":\";
@@ -827,7 +830,7 @@ namespace RoboReaderLF2
                         //Warten bis das Lf bereit ist
                         if (LaufwerkIstBereitMitWarten(MyOneFunctionPass.Drive))
                         {
-                            progress_lf1.Image = Bilder.anim_meter_on;
+                            this.Invoke(new MethodInvoker(delegate { progress_lf1.Image = Bilder.anim_meter_on; }));
                             lbl_action_lf1.Invoke(new SetActionCallback(UpdateActionLF1), sprache.action_reading);
                             string Zielpfad = erzeuge_zielpfad(MyOneFunctionPass.Drive);
 
@@ -911,6 +914,7 @@ namespace RoboReaderLF2
                                 // read, so the copy result does not change the bin the disc goes
                                 // to.
                                 RoboCopyprocess.WaitForExit();
+                                RoboCopyprocess.Dispose();
 
                             }
                     #endregion       
@@ -954,7 +958,7 @@ namespace RoboReaderLF2
                             }
 
                             LaufwerkArbeitet = false;
-                            pictureBoxLF1.BackColor = Color.LightBlue;
+                            this.Invoke(new MethodInvoker(delegate { pictureBoxLF1.BackColor = Color.LightBlue; }));
 
 
 
@@ -991,11 +995,11 @@ namespace RoboReaderLF2
 
                             lbl_action_lf1.Invoke(new SetActionCallback(UpdateActionLF1), sprache.lbl_Unloading_Drive);
 
-                            progress_lf1.Image = Bilder.anim_meter_off;
+                            this.Invoke(new MethodInvoker(delegate { progress_lf1.Image = Bilder.anim_meter_off; }));
                             JobSetting.CopiesDone++;
 
                             LaufwerkArbeitet = false;
-                            pictureBoxLF1.BackColor = Color.LightBlue;
+                            this.Invoke(new MethodInvoker(delegate { pictureBoxLF1.BackColor = Color.LightBlue; }));
                             MethodInvoker progress_gesamt_value_Setzen = new MethodInvoker(delegate
                             {
                                 if (JobSetting.CopiesDone <= progress_gesamt.Maximum)
@@ -1056,7 +1060,7 @@ namespace RoboReaderLF2
                     else
                         PrimeraTechnology.PTRobot.UnLoadDrive(JobSetting.RobotID, MyDriveID, PrimeraTechnology.DiscLocation.LOC_BIN_TOP);
                     LaufwerkArbeitet = false;
-                    pictureBoxLF1.BackColor = Color.Orange;
+                    this.Invoke(new MethodInvoker(delegate { pictureBoxLF1.BackColor = Color.Orange; }));
                 }
 
                 if(!Properties.Settings.Default.AutomaticReaderToUse)
@@ -1068,7 +1072,7 @@ namespace RoboReaderLF2
                 LaufwerkLeseFehler = false;
                 LaufwerkArbeitet = false;
                 RoboterArbeitet = false;
-                pictureBoxLF1.BackColor = Color.Transparent;
+                this.Invoke(new MethodInvoker(delegate { pictureBoxLF1.BackColor = Color.Transparent; }));
                 RoboterHatJobs = false;
                 btn_Go_Change(sprache.btn_GoGo);
             }
@@ -1109,10 +1113,10 @@ namespace RoboReaderLF2
                 int iv = 1;
 
                 ImageFilename = Properties.Settings.Default.DefaultVolumeName + iv.ToString()+Endung;
-                while (System.IO.File.Exists(Zielpfad + @"\" + ImageFilename + Endung))
+                while (System.IO.File.Exists(Zielpfad + @"\" + ImageFilename))
                 {
                     iv++;
-                    ImageFilename = @"\" + Properties.Settings.Default.DefaultVolumeName + iv.ToString() + Endung;
+                    ImageFilename = Properties.Settings.Default.DefaultVolumeName + iv.ToString() + Endung;
                 }
 
             }
@@ -1192,9 +1196,9 @@ namespace RoboReaderLF2
                     AddErrorToList(sprache.copy_succesfful.Replace("%s", (JobSetting.CopiesDone + 1).ToString()));
                 }
             }
-            progress_lf1.Image = Bilder.anim_meter_off;
+            this.Invoke(new MethodInvoker(delegate { progress_lf1.Image = Bilder.anim_meter_off; }));
             lbl_action_lf1.Invoke(new SetActionCallback(UpdateActionLF1), sprache.action_reading_finished);
-            btn_cancel1.Visible = false;
+            this.Invoke(new MethodInvoker(delegate { btn_cancel1.Visible = false; }));
             MethodInvoker action_reading_finished = new MethodInvoker(delegate
             {
                 lbl_action_lf1.Text = sprache.action_copy_finished;
@@ -1226,7 +1230,7 @@ namespace RoboReaderLF2
 
             LaufwerkArbeitet = false;
             LaufwerkLeseFehler = false;
-            pictureBoxLF1.BackColor = Color.LightBlue;
+            this.Invoke(new MethodInvoker(delegate { pictureBoxLF1.BackColor = Color.LightBlue; }));
         }
 
         private void KopierRunner_CopyError(object sender, CopyErrorEventArgs e)
@@ -1752,7 +1756,7 @@ namespace RoboReaderLF2
                 tfvar = 0;
             }
             int i = 0;
-            string endstring = "MByte";
+            string endstring = " Byte";
             string retstr = "";
 
             while (tfvar > 1000)

@@ -66,7 +66,7 @@ namespace RoboReaderLF2
                     // name and the next write starts a new file.
                     if (LogFileINfo.Length > 10485760)
                     {
-                        string CurrentTime = DateTime.Now.ToString("dd_mm_yy");
+                        string CurrentTime = DateTime.Now.ToString("dd_MM_yy");
                         File.Move(_Logfile, Path.Combine(LogDir ?? "", CurrentTime + "_" + Path.GetFileName(_Logfile)));
                     }
                 }

@@ -71,8 +71,9 @@ namespace RoboReaderLF2
             }
 
             // Only the parent directory is tested. For C:\Logs the test is on C:\, so the chosen
-            // folder itself need not exist yet.
-            if (Directory.Exists(new FileInfo(tb_logfile.Text).DirectoryName))
+            // folder itself need not exist yet; a root such as C:\ has no parent and is tested
+            // itself. An empty box keeps the stored path.
+            if ((tb_logfile.Text != "") && Directory.Exists(new FileInfo(tb_logfile.Text).DirectoryName ?? tb_logfile.Text))
                 Settings.Default.LogFilePath = tb_logfile.Text;
 
             Settings.Default.OverWriteExistingTargetFiles = chk_overwriteFiles.Checked;
@@ -245,6 +246,7 @@ namespace RoboReaderLF2
 
                 // Blocks the settings dialog until Notepad is closed.
                 notepad.WaitForExit();
+                notepad.Dispose();
             }
             else
             {
@@ -297,9 +299,9 @@ namespace RoboReaderLF2
                 else
                 {
                     rB_UseVolumePlugin.Text = "Erkennungs-Plugin";
-                    // Setting Checked to false raises this handler again. The second call takes
-                    // the else branch and resets the text once more.
-                    rB_UseVolumePlugin.Checked = false;
+                    // Checking the volume name unchecks the plugin option and raises this handler
+                    // again. The second call takes the else branch and resets the text once more.
+                    rB_UseVolumeName.Checked = true;
                 }
             }
             else if (IstInitialisiert)

@@ -26,6 +26,8 @@ namespace RoboReaderLF2.Tests
 
         protected FensterTest()
         {
+            // As under a debugger: a control touched off its own thread throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
             foreach (string Name in new[] { "PTROBOT_ROBOTS", "PTROBOT_TYPE", "PTROBOT_DRIVES", "PTROBOT_DISCS", "PTROBOT_ERROR" })
                 Environment.SetEnvironmentVariable(Name, null);
             Settings.Default.Reset();

@@ -1,6 +1,9 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using PrimeraTechnology;
 using RoboReaderLF2.Properties;
@@ -185,6 +188,54 @@ namespace RoboReaderLF2.Tests
         }
 
         [Fact]
+        public void Auftrag_LaedtDieDiscUndZeigtDasLaufwerkUeberDenFensterthread()
+        {
+            Form1 Fenster = Starte();
+            Feld<JobSettingClass>(Fenster, "JobSetting").Drive0ID = 'E';
+            Exception Fehler = null;
+            Thread Auftrag = new Thread(() =>
+            {
+                try { Rufe(Fenster, "JobRunner", new object[] { null }); }
+                catch (TargetInvocationException e) { Fehler = e.InnerException; }
+            });
+            Auftrag.Start();
+            Warte(() => !Auftrag.IsAlive);
+
+            // Under Mono the job ends where it waits for the disc, at the DriveInfo of its letter.
+            Assert.IsType<ArgumentException>(Fehler);
+            RobotStatus2 Status = new RobotStatus2();
+            PTRobot.GetRobotStatus2(1, ref Status);
+            Assert.Equal(9u, Status.NumDiscsInBins[1]);
+            Assert.Equal(Color.LightBlue, Feld<PictureBox>(Fenster, "pictureBoxLF1").BackColor);
+        }
+
+        [Fact]
+        public void Abbrechen_BeendetDenAuftragWaehrendDieDiscKopiertWird()
+        {
+            Form1 Fenster = Starte();
+            JobSettingClass Auftrag = Feld<JobSettingClass>(Fenster, "JobSetting");
+            Auftrag.Copies = 3;
+            Auftrag.CopiesInProgress = 1;
+            Auftrag.Drive0ID = 'E';
+            string Quelle = NeuerOrdner();
+            File.WriteAllText(Path.Combine(Quelle, "a.txt"), "a");
+            Rufe(Fenster, "btn_Go_Change", sprache.btn_GoCancel);
+            Setze(Fenster, "LaufwerkArbeitet", true);
+            Fenster.KopierRunner1.StartCopy(Quelle, NeuerOrdner(), false, 'E', "", 9);
+            // Frees the drive flag after 10 s, so that a click that waits for ever fails the test.
+            using (new System.Threading.Timer(Zustand => Setze(Fenster, "LaufwerkArbeitet", false), null, 10000, Timeout.Infinite))
+            {
+                // Under Mono the click ends after its wait, at the DriveInfo of the drive letter.
+                try { Klick(Fenster, "btn_go_Click"); }
+                catch (TargetInvocationException e) when (e.InnerException is ArgumentException) { }
+            }
+
+            Assert.Contains(sprache.copy_cancelled.Replace("%s", "4"), Feld<ListBox>(Fenster, "lbErrors").Items.Cast<string>());
+            Assert.Equal(Auftrag.Copies, Auftrag.CopiesInProgress);
+            Warte(() => Fenster.KopierRunner1.Status == xDirectoryStatus.Idle);
+        }
+
+        [Fact]
         public void Automatik_HaengtKopienNurAnLaufendenAuftragAn()
         {
             Environment.SetEnvironmentVariable("PTROBOT_TYPE", "TypeCX");
@@ -277,6 +328,15 @@ namespace RoboReaderLF2.Tests
             Assert.Equal(Path.Combine(Ziel, "Disc-E"), Rufe(Fenster, "erzeuge_zielpfad", (uint)'E'));
             Assert.Equal(Ziel + "Disc-E1", Rufe(Fenster, "erzeuge_zielpfad", (uint)'E'));
             Assert.True(Directory.Exists(Ziel + "Disc-E1"));
+        }
+
+        [Fact]
+        public void Abbildname_ZaehltBeiVorhandenerDateiWeiter()
+        {
+            Settings.Default.UseVolumeName = false;
+            Form1 Fenster = Starte();
+            File.WriteAllText(Ziel + @"\" + "Disc1.iso", "");
+            Assert.Equal("Disc2.iso", Rufe(Fenster, "erzeuge_imagefilename", (uint)'E', Ziel, ".iso"));
         }
 
         [Fact]

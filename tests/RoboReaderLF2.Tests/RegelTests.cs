@@ -74,6 +74,8 @@ namespace RoboReaderLF2.Tests
             Feld<System.Windows.Forms.TextBox>(Dialog, "tb_DefaultVolumeName").Text = "Archiv";
             Feld<System.Windows.Forms.CheckBox>(Dialog, "chk_overwriteFiles").Checked = true;
             Feld<System.Windows.Forms.NumericUpDown>(Dialog, "robocopy_tries").Value = 7;
+            string Logordner = Settings.Default.LogFilePath;
+            Feld<System.Windows.Forms.TextBox>(Dialog, "tb_logfile").Text = "";
             Klick(Dialog, "btn_safe_Click");
 
             Settings.Default.Reload();
@@ -83,6 +85,28 @@ namespace RoboReaderLF2.Tests
             Assert.Equal("Archiv", Settings.Default.DefaultVolumeName);
             Assert.True(Settings.Default.OverWriteExistingTargetFiles);
             Assert.Equal(7, Settings.Default.RoboCopyTries);
+            Assert.Equal(Logordner, Settings.Default.LogFilePath);
+        }
+
+        [Fact]
+        public void AbgebrocheneSucheNachDemPluginLaesstDenVolumenamen()
+        {
+            Settings_DrivePosition Dialog = Zeige(new Settings_DrivePosition('E', 'F', 1, RobotType.LF2));
+            using (System.Windows.Forms.Timer Abbrecher = new System.Windows.Forms.Timer { Interval = 20 })
+            {
+                // Cancels the plugin's file dialog once it shows.
+                Abbrecher.Tick += (sender, e) =>
+                {
+                    foreach (System.Windows.Forms.Form Datei in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().Name == "DialogForm").ToList())
+                        Datei.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                };
+                Abbrecher.Start();
+                Feld<System.Windows.Forms.RadioButton>(Dialog, "rB_UseVolumePlugin").Checked = true;
+            }
+            Klick(Dialog, "btn_safe_Click");
+
+            Assert.True(Feld<System.Windows.Forms.RadioButton>(Dialog, "rB_UseVolumeName").Checked);
+            Assert.True(Settings.Default.UseVolumeName);
         }
 
         [Fact]
