@@ -4,7 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using PrimeraTechnology;
 using RoboReaderLF2.Properties;
-using CD = System.IO.Path;
 
 namespace RoboReaderLF2
 {
@@ -92,8 +91,8 @@ namespace RoboReaderLF2
                 else
                 {
                     Settings.Default.robocopy_found = false;
-                    // The warning appears only when the second processor entry is selected.
-                    if (cbProzessor.SelectedIndex == 1)
+                    // The warning appears only when RoboCopy is selected.
+                    if (cbProzessor.SelectedIndex == (int)JobProzessoren.RoboCopy)
                         MessageBox.Show(sprache.cfg_WorkProzessorDoesNotExist.Replace("%s", "RoboCopy"), sprache.msg_hinweis, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
@@ -202,9 +201,9 @@ namespace RoboReaderLF2
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.FileName = "robocopy.exe";
             openFileDialog1.InitialDirectory = @"c:\";
-            if ((tb_robocopyPfad.Text != "") && (Directory.Exists(CD.GetDirectoryName(tb_robocopyPfad.Text))))
-                openFileDialog1.InitialDirectory = CD.GetDirectoryName(tb_robocopyPfad.Text);
-            openFileDialog1.Title = sprache.cfg_SearchFor.Replace("%s", "robocopy.exe"); ;
+            if ((tb_robocopyPfad.Text != "") && (Directory.Exists(Path.GetDirectoryName(tb_robocopyPfad.Text))))
+                openFileDialog1.InitialDirectory = Path.GetDirectoryName(tb_robocopyPfad.Text);
+            openFileDialog1.Title = sprache.cfg_SearchFor.Replace("%s", "robocopy.exe");
             openFileDialog1.RestoreDirectory = true;
             openFileDialog1.ValidateNames = true;
 
@@ -218,8 +217,8 @@ namespace RoboReaderLF2
             saveFileDialog.FileName = "robocopy.log";
             saveFileDialog.Filter = "log files (*.log)|*.log|All files (*.*)|*.*";
             saveFileDialog.InitialDirectory = @"c:\";
-            if ((tb_robocopy_logfile.Text != "") && (Directory.Exists(CD.GetDirectoryName(tb_robocopy_logfile.Text))))
-                saveFileDialog.InitialDirectory = CD.GetDirectoryName(tb_robocopy_logfile.Text);
+            if ((tb_robocopy_logfile.Text != "") && (Directory.Exists(Path.GetDirectoryName(tb_robocopy_logfile.Text))))
+                saveFileDialog.InitialDirectory = Path.GetDirectoryName(tb_robocopy_logfile.Text);
             saveFileDialog.Title = sprache.cfg_SearchFor.Replace("%s", "LogFilePath");
             saveFileDialog.ValidateNames = true;
 
@@ -269,8 +268,8 @@ namespace RoboReaderLF2
         {
             RobotStatus robotStatus = new RobotStatus();
 
-            // The reset is sent only when the status query answers Ok.
-            if (PTRobot.GetRobotStatus(RoboterID, ref robotStatus) == PTRobotReturn.Ok)
+            // The reset is sent only when the status query answers PTR_OK.
+            if (PTRobot.GetRobotStatus(RoboterID, ref robotStatus) == PTRobotReturn.PTR_OK)
             {
                 PTRobot.SystemAction(RoboterID, SystemActions.Reset);
             }
@@ -286,7 +285,7 @@ namespace RoboReaderLF2
                 openFileDialog1.FilterIndex = 1;
                 openFileDialog1.RestoreDirectory = true;
 
-                openFileDialog1.InitialDirectory = CD.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugin");
+                openFileDialog1.InitialDirectory = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Plugin");
                 openFileDialog1.Multiselect = false;
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {

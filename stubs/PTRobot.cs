@@ -10,7 +10,7 @@ using System.IO;
 
 namespace PrimeraTechnology
 {
-    public enum PTRobotReturn { PTR_OK = 0, Ok = 0, Failed = 1 }
+    public enum PTRobotReturn { PTR_OK = 0, Failed = 1 }
 
     public enum SystemState { SYSTEM_IDLE, SYSTEM_BUSY, SYSTEM_ERROR }
 
@@ -105,20 +105,20 @@ namespace PrimeraTechnology
                     Robots.Add(robot);
                 }
             }
-            return PTRobotReturn.Ok;
+            return PTRobotReturn.PTR_OK;
         }
 
         public static PTRobotReturn Destroy()
         {
             lock (Robots)
                 Robots.Clear();
-            return PTRobotReturn.Ok;
+            return PTRobotReturn.PTR_OK;
         }
 
         public static PTRobotReturn SetupDebugging(string debugFile, int level, string traceFile)
         {
             File.AppendAllText(debugFile, DateTime.Now + " debugging at level " + level + ", trace to " + traceFile + Environment.NewLine);
-            return PTRobotReturn.Ok;
+            return PTRobotReturn.PTR_OK;
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace PrimeraTechnology
                         slot[i] = Robots[i].ID;
                 numRobots = (uint)Robots.Count;
             }
-            return PTRobotReturn.Ok;
+            return PTRobotReturn.PTR_OK;
         }
 
         public static unsafe PTRobotReturn EnumDrives(uint robotID, ref uint drives, ref uint numDrives)
@@ -147,7 +147,7 @@ namespace PrimeraTechnology
                 foreach (uint driveID in robot.DiscInDrive.Keys)
                     slot[i++] = driveID;
             numDrives = i;
-            return PTRobotReturn.Ok;
+            return PTRobotReturn.PTR_OK;
         }
 
         public static PTRobotReturn GetRobotInfo(uint robotID, ref RobotInfo info)
@@ -159,7 +159,7 @@ namespace PrimeraTechnology
             info.RobotType = robot.Type;
             info.NumDrives = (uint)robot.DiscInDrive.Count;
             info.NumBins = (uint)robot.Bins.Length;
-            return PTRobotReturn.Ok;
+            return PTRobotReturn.PTR_OK;
         }
 
         public static PTRobotReturn GetRobotStatus(uint robotID, ref RobotStatus status)
@@ -169,7 +169,7 @@ namespace PrimeraTechnology
                 return PTRobotReturn.Failed;
             status.SystemError = robot.Error;
             status.SystemState = robot.Error == SystemError.ERR_SYS_NO_ERROR ? SystemState.SYSTEM_IDLE : SystemState.SYSTEM_ERROR;
-            return PTRobotReturn.Ok;
+            return PTRobotReturn.PTR_OK;
         }
 
         /// <summary>
@@ -181,7 +181,7 @@ namespace PrimeraTechnology
             if (robot == null)
                 return PTRobotReturn.Failed;
             robot.Bins.CopyTo(status.NumDiscsInBins, 0);
-            return PTRobotReturn.Ok;
+            return PTRobotReturn.PTR_OK;
         }
 
         public static PTRobotReturn LoadDrive(uint robotID, uint driveID, DiscLocation from, ClearDrive clear)
@@ -193,7 +193,7 @@ namespace PrimeraTechnology
                 return PTRobotReturn.Failed;
             robot.Bins[bin]--;
             robot.DiscInDrive[driveID] = true;
-            return PTRobotReturn.Ok;
+            return PTRobotReturn.PTR_OK;
         }
 
         public static PTRobotReturn UnLoadDrive(uint robotID, uint driveID, DiscLocation to)
@@ -204,7 +204,7 @@ namespace PrimeraTechnology
             robot.DiscInDrive[driveID] = false;
             if (to != DiscLocation.LOC_REJECT)
                 robot.Bins[to == DiscLocation.LOC_BIN_TOP ? 0 : 1]++;
-            return PTRobotReturn.Ok;
+            return PTRobotReturn.PTR_OK;
         }
 
         public static PTRobotReturn SystemAction(uint robotID, SystemActions action)
@@ -214,7 +214,7 @@ namespace PrimeraTechnology
                 return PTRobotReturn.Failed;
             if (action == SystemActions.ACT_SYS_RESTORE || action == SystemActions.Reset)
                 robot.Error = SystemError.ERR_SYS_NO_ERROR;
-            return PTRobotReturn.Ok;
+            return PTRobotReturn.PTR_OK;
         }
 
         public static PTRobotReturn OpenCloseDrive(uint driveID, DriveAction action)
@@ -223,7 +223,7 @@ namespace PrimeraTechnology
             if (robot == null)
                 return PTRobotReturn.Failed;
             robot.TrayOpen[driveID] = action == DriveAction.Open;
-            return PTRobotReturn.Ok;
+            return PTRobotReturn.PTR_OK;
         }
     }
 }
