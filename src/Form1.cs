@@ -169,9 +169,7 @@ namespace RoboReaderLF2
             else
             {
                 //Kein Roboter gefunden!
-                DialogResult result;
-
-                result = MessageBox.Show(sprache.msg_robotnotfound);
+                MessageBox.Show(sprache.msg_robotnotfound);
 
                 btn_go.Enabled = false;
                 RobotInitError = true;
@@ -184,10 +182,10 @@ namespace RoboReaderLF2
             if (PrimeraTechnology.PTRobot.GetRobotInfo(RobotArray[0], ref pRobotInfo) == PrimeraTechnology.PTRobotReturn.PTR_OK)
             {
                 //prüfe laufwerke
-                PrimeraTechnology.PTRobot.EnumDrives((UInt32)RobotArray[0], ref DriveArray[0], ref NumDrives);
+                PrimeraTechnology.PTRobot.EnumDrives(RobotArray[0], ref DriveArray[0], ref NumDrives);
                 roboInfo = roboInfo + sprache.form1_robotdrives + " " + NumDrives.ToString() + "\n";
 
-                for (int i = 0; (i < (long)NumDrives) && (i < 2); i++)
+                for (int i = 0; (i < NumDrives) && (i < 2); i++)
                 {
                     // A drive ID is the drive letter's character code; every path in this form is
                     // built as (char)ID + ":\".
@@ -374,7 +372,7 @@ namespace RoboReaderLF2
             PrimeraTechnology.RobotInfo pRobotInfo = new PrimeraTechnology.RobotInfo();
             if (PrimeraTechnology.PTRobot.EnumRobots(ref RobotArray[0], ref NumRobots) == PrimeraTechnology.PTRobotReturn.PTR_OK)
             {
-                for (int i = 0; i < (long)NumRobots; i++)
+                for (int i = 0; i < NumRobots; i++)
                 {
                     if (PrimeraTechnology.PTRobot.GetRobotInfo(RobotArray[i], ref pRobotInfo) == PrimeraTechnology.PTRobotReturn.PTR_OK)
                     {
@@ -638,7 +636,7 @@ namespace RoboReaderLF2
                         JobSetting.CopiesDone = 0;
                         JobSetting.CopiesInProgress = 0;
                         JobSetting.WorkProzessor = Properties.Settings.Default.WorkProzessor;
-                        if (JobSetting.WorkProzessor != 0) btn_cancel1.Visible = false;
+                        if (JobSetting.WorkProzessor != (int)JobProzessoren.RoboReaderStandard) btn_cancel1.Visible = false;
 
 
                         //solange der Roboter unbekannte AnzahlCDs liefert, dannd arf Laslastes Drive auch benutzt weden.
@@ -1260,7 +1258,6 @@ namespace RoboReaderLF2
         /// </summary>
         private void ErrorTimer_Tick(object sender, EventArgs e)
         {
-            PrimeraTechnology.RobotInfo2 pRobotInfo = new PrimeraTechnology.RobotInfo2();
             PrimeraTechnology.RobotStatus RobotStatus = new PrimeraTechnology.RobotStatus();
             PrimeraTechnology.RobotStatus2 RobotStatusExtend = new PrimeraTechnology.RobotStatus2();
 
@@ -1505,9 +1502,7 @@ namespace RoboReaderLF2
             // from 1001 to 1998 ms.
             while (!MyStatusSource.IsReady && irTrys < 20)
             {
-                int irRegler = 500;
-                Random rrr = new Random(38);
-                irRegler = rrr.Next(1001, 1999);
+                int irRegler = new Random(38).Next(1001, 1999);
                 irTrys++;
                 Thread.Sleep(irRegler);
             }
@@ -1616,15 +1611,13 @@ namespace RoboReaderLF2
             {
                 //prüfe freien Speicherplatz
                 DriveInfo Zielplattenstatus = new DriveInfo(Laufwerk);
-                long mbigbytes, filesize, speccount, freesize;
-                long totalsize = Zielplattenstatus.TotalSize;
+                long mbigbytes, filesize, freesize;
                 freesize = Zielplattenstatus.TotalFreeSpace;
 
                 //gehe von 400MB Imagesize aus
                 filesize = 400000000;
-                speccount = filesize * 6;
                 mbigbytes = filesize * Convert.ToInt16(txtCopies.Value);
-                if ((mbigbytes > ((long)(freesize))))
+                if (mbigbytes > freesize)
                 {
                     MessageBox.Show(sprache.msg_warning_speicherplatzfrei, sprache.msg_hinweis, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     ret = false;
@@ -1689,8 +1682,6 @@ namespace RoboReaderLF2
 
         private void DefaultKonfiguration()
         {
-            string travel_dir;
-            travel_dir = Properties.Settings.Default.ZielPfad;
             if (!System.IO.Directory.Exists(Properties.Settings.Default.ZielPfad))
             {
                 MessageBox.Show(sprache.msg_firststart, sprache.msg_hinweis, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -1846,10 +1837,10 @@ namespace RoboReaderLF2
                 #region "Drive entsperren wegen Spezialfall"
                 uint MyDriveID = JobSetting.UseDrive0 ? JobSetting.Drive0ID : JobSetting.Drive1ID;
                 Boolean UnloadAusgeführt = false;
-                DriveInfo MyDriveInf0 = new DriveInfo(((char)MyDriveID).ToString() + @":\");
+                DriveInfo MyDriveInfo = new DriveInfo(((char)MyDriveID).ToString() + @":\");
 
 
-                if ((MyDriveID != 0) && MyDriveInf0.IsReady)
+                if ((MyDriveID != 0) && MyDriveInfo.IsReady)
                 {
                     PrimeraTechnology.PTRobot.UnLoadDrive(JobSetting.RobotID, MyDriveID, PrimeraTechnology.DiscLocation.LOC_REJECT);
                     UnloadAusgeführt = true;

@@ -39,10 +39,6 @@ namespace PrimeraTechnology
         public uint NumBins;
     }
 
-    public class RobotInfo2
-    {
-    }
-
     public class RobotStatus
     {
         public SystemState SystemState;
