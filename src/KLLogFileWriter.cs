@@ -41,11 +41,11 @@ namespace RoboReaderLF2
         /// <summary>
         /// in  Logdatei schreiben
         /// </summary>
-        public void Writeln(string Zeile, int strLogLevel)
+        public void Writeln(string Zeile, int LogLevel)
         {
             // Lower numbers pass more often. A line at exactly the threshold is still written, and
             // the default lets levels 0 to 10 through.
-            if (strLogLevel > this._LogLevel)//erst ab einemm bestimmten level soll ins Logfile geschrieben werden 
+            if (LogLevel > this._LogLevel)//erst ab einemm bestimmten level soll ins Logfile geschrieben werden 
             {
                 return;
             }
@@ -60,11 +60,11 @@ namespace RoboReaderLF2
 
                 if (File.Exists(_Logfile))
                 {
-                    FileInfo LogFileINfo = new FileInfo(this._Logfile);
+                    FileInfo LogFileInfo = new FileInfo(this._Logfile);
 
                     // 10485760 bytes is 10 × 1024 × 1024. Past that, the file gets a date-prefixed
                     // name and the next write starts a new file.
-                    if (LogFileINfo.Length > 10485760)
+                    if (LogFileInfo.Length > 10485760)
                     {
                         string CurrentTime = DateTime.Now.ToString("dd_MM_yy");
                         File.Move(_Logfile, Path.Combine(LogDir ?? "", CurrentTime + "_" + Path.GetFileName(_Logfile)));
